@@ -23,7 +23,8 @@ public class Tests
     [Fact]
     public void AnalyzeImageShowsFirstImageSize()
     {
-        var menu = new TordeviaContextMenu().GetMenu(new[] { Image(30, 20), Image(5, 7) });
+        var paths = new[] { Image(30, 20), Image(5, 7) };
+        var menu = new TordeviaContextMenu().GetMenu(paths);
         string shown = null;
         var timer = new Timer();
         timer.Tick += (sender, args) =>
@@ -42,6 +43,7 @@ public class Tests
         };
         timer.Start();
         menu.Items[0].PerformClick();
+        Array.ForEach(paths, File.Delete);
         Assert.Equal("30x20", shown);
     }
 
